@@ -6,7 +6,7 @@ namespace Evsatia.PagoDataTypes.Models
     /// Credentials sent in plain data members on every request; AppKey travels as a string, while
     /// App stores it as a Guid.
     /// </summary>
-    [DataContractAttribute]
+    [DataContract]
     public class AuthHeader
     {
         [DataMember]

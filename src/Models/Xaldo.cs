@@ -6,7 +6,7 @@ namespace Evsatia.PagoDataTypes.Models
     /// <summary>
     /// One reconciliation line for the file referenced by ParentFile.
     /// </summary>
-    [DataContractAttribute]
+    [DataContract]
     public class Xaldo
     {
         [DataMember]
