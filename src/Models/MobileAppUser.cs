@@ -20,7 +20,7 @@ namespace Evsatia.PagoDataTypes.Models
         public string ContractNumber { get; set; }
         public string Password { get; set; }
         public string Player_Id { get; set; }
-        public Nullable<Guid> Token { get; set; }
+        public Guid? Token { get; set; }
 
         public ICollection<MobileAppUserContrato> Contratos { get; set; }
     }

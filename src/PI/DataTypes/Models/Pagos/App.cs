@@ -8,7 +8,7 @@ namespace PI.DataTypes.Models.Pagos
     /// </summary>
     public class App
     {
-        public Int32 Id { get; set; }
+        public int Id { get; set; }
         public string User { get; set; }
         public string Password { get; set; }
         public Guid AppKey { get; set; }
